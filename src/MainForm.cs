@@ -19,7 +19,7 @@ namespace EasyVoice_wsk
         }
 
         /// <summary>
-        /// Interval 0x1388 is 5000 ms, so the form closes five seconds after opening.
+        /// The close timer fires after 5000 ms, so the form closes five seconds after opening.
         /// </summary>
         private void close_timer_Tick(object sender, EventArgs e)
         {
@@ -74,17 +74,17 @@ namespace EasyVoice_wsk
             this.close_timer = new System.Windows.Forms.Timer(this.components);
             base.SuspendLayout();
             this.label_easyvoice_wsk.AutoSize = true;
-            this.label_easyvoice_wsk.Location = new System.Drawing.Point(0x38, 9);
+            this.label_easyvoice_wsk.Location = new System.Drawing.Point(56, 9);
             this.label_easyvoice_wsk.Name = "label_easyvoice_wsk";
-            this.label_easyvoice_wsk.Size = new System.Drawing.Size(0x66, 13);
+            this.label_easyvoice_wsk.Size = new System.Drawing.Size(102, 13);
             this.label_easyvoice_wsk.TabIndex = 0;
             this.label_easyvoice_wsk.Text = "Voice message sent";
             this.close_timer.Enabled = true;
-            this.close_timer.Interval = 0x1388;
+            this.close_timer.Interval = 5000;
             this.close_timer.Tick += new System.EventHandler(this.close_timer_Tick);
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(0xcf, 0x24);
+            base.ClientSize = new System.Drawing.Size(207, 36);
             base.Controls.Add(this.label_easyvoice_wsk);
             base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             base.MaximizeBox = false;
