@@ -26,7 +26,7 @@ namespace EasyVoice_wsk
             base.Close();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             try
             {
@@ -94,7 +94,7 @@ namespace EasyVoice_wsk
             base.ShowIcon = false;
             base.ShowInTaskbar = false;
             this.Text = "EasyVoice ";
-            base.Load += new System.EventHandler(this.Form1_Load);
+            base.Load += new System.EventHandler(this.MainForm_Load);
             base.ResumeLayout(false);
             base.PerformLayout();
         }
